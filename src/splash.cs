@@ -1,0 +1,44 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class splash : MonoBehaviour
+{
+    public float wait;
+
+    public splash()
+    {
+        // The timeline counts down from 4: fade in until 2, hold until 0, fade out, then load the
+        // next scene at -3.
+        wait = 4f;
+    }
+
+    public virtual void Start()
+    {
+        Time.timeScale = 1f;
+        // The inset is a little larger than the screen and offset so the image overfills it on
+        // every edge.
+        guiTexture.pixelInset = new Rect(-Screen.width/1.862f, -Screen.height/1.914f, Screen.width/0.931f,
+            Screen.height/0.957f);
+    }
+
+    public virtual void Update()
+    {
+        // This step is per frame, not per second, so the splash length depends on the frame rate;
+        // at 50 fps the 7-unit timeline takes 7 seconds.
+        wait -= 0.02f;
+        if (wait <= 4.0 && wait >= 2.0)
+            guiTexture.color = guiTexture.color + (Color) new Color32((byte) 2, (byte) 2, (byte) 2, (byte) 0);
+        // Caps brightness near 150/255 so the fade-in stops there.
+        if (guiTexture.color.r >= 0.600000023841858)
+            guiTexture.color = new Color32((byte) 150, (byte) 150, (byte) 150, (byte) 128);
+        if (wait <= 0.0)
+            guiTexture.color = guiTexture.color - (Color) new Color32((byte) 2, (byte) 2, (byte) 2, (byte) 0);
+        // Keeps the colour from going below black during the fade-out.
+        if (guiTexture.color.r <= 0)
+            guiTexture.color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 128);
+        if (wait > -3.0)
+            return;
+        Application.LoadLevel("Loading");
+    }
+}

@@ -124,8 +124,6 @@ namespace UnityEngine
 
         static void Load()
         {
-            foreach (var o in objects)
-                o.SetActive(false);
             objects.Clear();
             routines.Clear();
             touching.Clear();

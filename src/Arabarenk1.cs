@@ -17,16 +17,16 @@ public class Arabarenk1 : MonoBehaviour
         // The colour is set again every frame from arabano1, so changing arabano1 later recolours
         // the car on the next frame.
         if (arabano1 == 1)
-            gameObject.renderer.material.color = (Color) new Color32((byte) byte.MaxValue, (byte) byte.MaxValue, (byte) byte.MaxValue, (byte) byte.MaxValue);
+            gameObject.renderer.material.color = new Color32(255, 255, 255, 255);
         else if (arabano1 == 2)
-            gameObject.renderer.material.color = (Color) new Color32((byte) byte.MaxValue, (byte) 0, (byte) 0, (byte) byte.MaxValue);
+            gameObject.renderer.material.color = new Color32(255, 0, 0, 255);
         else if (arabano1 == 3)
-            gameObject.renderer.material.color = (Color) new Color32((byte) 0, (byte) 149, (byte) byte.MaxValue, (byte) byte.MaxValue);
+            gameObject.renderer.material.color = new Color32(0, 149, 255, 255);
         else if (arabano1 == 4)
-            gameObject.renderer.material.color = (Color) new Color32((byte) byte.MaxValue, (byte) 164, (byte) 0, (byte) byte.MaxValue);
+            gameObject.renderer.material.color = new Color32(255, 164, 0, 255);
         else if (arabano1 == 5)
-            gameObject.renderer.material.color = (Color) new Color32((byte) 157, (byte) byte.MaxValue, (byte) 0, (byte) byte.MaxValue);
+            gameObject.renderer.material.color = new Color32(157, 255, 0, 255);
         else if (arabano1 == 6)
-            gameObject.renderer.material.color = (Color) new Color32((byte) 233, (byte) byte.MaxValue, (byte) 92, (byte) byte.MaxValue);
+            gameObject.renderer.material.color = new Color32(233, 255, 92, 255);
     }
 }

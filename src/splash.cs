@@ -27,17 +27,17 @@ public class splash : MonoBehaviour
         // This step is per frame, not per second, so the splash length depends on the frame rate;
         // at 50 fps the 7-unit timeline takes 7 seconds.
         wait -= 0.02f;
-        if (wait <= 4.0 && wait >= 2.0)
-            guiTexture.color = guiTexture.color + (Color) new Color32((byte) 2, (byte) 2, (byte) 2, (byte) 0);
+        if (wait <= 4f && wait >= 2f)
+            guiTexture.color = guiTexture.color + new Color32(2, 2, 2, 0);
         // Caps brightness near 150/255 so the fade-in stops there.
-        if (guiTexture.color.r >= 0.600000023841858)
-            guiTexture.color = new Color32((byte) 150, (byte) 150, (byte) 150, (byte) 128);
-        if (wait <= 0.0)
-            guiTexture.color = guiTexture.color - (Color) new Color32((byte) 2, (byte) 2, (byte) 2, (byte) 0);
+        if (guiTexture.color.r >= 0.6f)
+            guiTexture.color = new Color32(150, 150, 150, 128);
+        if (wait <= 0f)
+            guiTexture.color = guiTexture.color - new Color32(2, 2, 2, 0);
         // Keeps the colour from going below black during the fade-out.
         if (guiTexture.color.r <= 0)
-            guiTexture.color = new Color32((byte) 0, (byte) 0, (byte) 0, (byte) 128);
-        if (wait > -3.0)
+            guiTexture.color = new Color32(0, 0, 0, 128);
+        if (wait > -3f)
             return;
         Application.LoadLevel("Loading");
     }

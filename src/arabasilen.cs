@@ -23,10 +23,9 @@ public class arabasilen : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        bool flag = true;
         if (other.gameObject.name == "gelenaraba(Clone)")
             Destroy(other.gameObject);
-        if (other.gameObject.name == "Place" && evsilen == flag)
+        if (other.gameObject.name == "Place" && evsilen)
             Destroy(other.gameObject);
     }
 }

@@ -36,12 +36,11 @@ public class kontrol : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (score1int >= PlayerPrefs.GetInt("HG"))
             PlayerPrefs.SetInt("HG", score1int);
         // Tilt steering works only while time is running, so the car cannot be moved while the
         // game is paused or over.
-        if (Time.timeScale == 1.0)
+        if (Time.timeScale == 1f)
             transform.Translate(Input.acceleration.x, 0f, 0f, Space.World);
         // The car and the camera move forward by the same amount so the view stays fixed on the
         // car; at speed 200 that is 40 units per second.
@@ -51,13 +50,13 @@ public class kontrol : MonoBehaviour
         score1int = (int) score1;
         // The speed is clamped to 200..700 before this frame's change, so it can be outside that
         // range by one frame's change until the next frame.
-        if (startspeed <= 200.0)
+        if (startspeed <= 200f)
             startspeed = 200f;
-        if (startspeed >= 700.0)
+        if (startspeed >= 700f)
             startspeed = 700f;
-        if (ileri == flag)
+        if (ileri)
             startspeed += Time.deltaTime*100f;
-        if (geri == flag)
+        if (geri)
             startspeed -= Time.deltaTime*100f;
         // With no button held, the car slowly loses 10 speed per second, down to the 200 floor.
         if (!ileri && !geri)
@@ -65,23 +64,15 @@ public class kontrol : MonoBehaviour
         // Keeps the car on the road between x = -13.5 and x = 13.2.
         if (transform.position.x <= -13.5f)
         {
-            float num = -13.5f;
             Vector3 position = transform.position;
-            float num2;
-            float num4 = (num2 = num);
-            position.x = num2;
-            Vector3 vector2;
-            transform.position = vector2 = position;
+            position.x = -13.5f;
+            transform.position = position;
         }
         if (transform.position.x >= 13.2f)
         {
-            float num = 13.2f;
             Vector3 position = transform.position;
-            float num2;
-            float num4 = (num2 = num);
-            position.x = num2;
-            Vector3 vector2;
-            transform.position = vector2 = position;
+            position.x = 13.2f;
+            transform.position = position;
         }
         score.guiText.text = score1int + " ";
     }

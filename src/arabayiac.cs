@@ -25,8 +25,8 @@ public class arabayiac : MonoBehaviour
             car4.gameObject.SetActive(true);
         if (PlayerPrefs.GetInt("ilkcikanaraba") == 5)
             car5.gameObject.SetActive(true);
-        if (PlayerPrefs.GetInt("ilkcikanaraba") != 6) return;
-        car6.gameObject.SetActive(true);
+        if (PlayerPrefs.GetInt("ilkcikanaraba") == 6)
+            car6.gameObject.SetActive(true);
     }
 
     public virtual void Update()

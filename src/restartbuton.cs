@@ -21,8 +21,8 @@ public class restartbuton : MonoBehaviour {
 	}
 	void OnMouseUp(){
 		
-		// Time.timeScale is not reset here and carries over into the reloaded scene, staying 0
-		// after a pause.
+		// Time.timeScale is not reset here; after a pause it is still 0 until kontrol.Awake in the
+		// reloaded scene sets it back to 1.
 		Application.LoadLevel(Application.loadedLevel);
 	}
 }
